@@ -24,7 +24,7 @@ namespace JalroTec
         {
             InitializeComponent();
             ObjC = new C_Common();
-            ObjM = new C_Main();
+            ObjM = new C_Main(); ObjM.CheckCompany();
             progressBar_Cost.Minimum = 0;
             progressBar_Cost.Maximum = 100;
         }
