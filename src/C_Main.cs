@@ -634,10 +634,9 @@ ORDER BY iscosting DESC,cs.costupdatedon DESC,bm.branchname;");
                     using (var smtp = new System.Net.Mail.SmtpClient(SMTPServer))
                     {
                         smtp.EnableSsl = SMTPSSL;
-                        // Credentials is assigned after UseDefaultCredentials, so the sender's
-                        // login replaces the default credentials. Swapping the two lines would
-                        // drop it.
-                        smtp.UseDefaultCredentials = true;
+                        // The sender's login, assigned below, is the only credential: default
+                        // credentials would be replaced by it, and Mono does not support them.
+                        smtp.UseDefaultCredentials = false;
                         smtp.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                         // The timeout is in milliseconds; this is about 33 minutes.
                         smtp.Timeout = 2000000;
