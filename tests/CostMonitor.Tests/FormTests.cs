@@ -55,8 +55,9 @@ namespace JalroTec.Tests
 
                 DataGridView Grid = Get<DataGridView>(Form, "dataGridView_status");
                 Assert.Equal(2, Grid.Rows.Count);
+                // A double click's first click makes the row current; Mono raises no row header click.
                 Grid.CurrentCell = Grid.Rows[1].Cells[0];
-                Raise(Grid, "OnRowHeaderMouseClick", new DataGridViewCellMouseEventArgs(-1, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Raise(Grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.Equal("Second Branch", Get<Label>(Form, "label_Branch").Text);
                 Assert.True(Get<Button>(Form, "button_Start").Enabled);
                 Assert.False(Get<Button>(Form, "button_Resume").Enabled);
