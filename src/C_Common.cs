@@ -79,45 +79,18 @@ namespace JalroTec
 
         public string PgScaler(string _Sql)
         {
-            try
-            {
-                using (PgSqlConnection Cn = new PgSqlConnection(C_Main.PGConStr))
-                {
-                    Cn.Open();
-                    using (PgSqlCommand Cmd = new PgSqlCommand(_Sql, Cn))
-                    {
-                        object Val = Cmd.ExecuteScalar();
-                        return Val == null || Val == DBNull.Value ? null : Val.ToString();
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                WriteLog(e, _Sql);
-                throw;
-            }
+            object Val = RunOnNewCon(_Sql, Cmd => Cmd.ExecuteScalar());
+            return Val == null || Val == DBNull.Value ? null : Val.ToString();
         }
 
         public DataTable GetDetDT(string _Sql)
         {
-            try
+            return RunOnNewCon(_Sql, Cmd =>
             {
-                using (PgSqlConnection Cn = new PgSqlConnection(C_Main.PGConStr))
-                {
-                    Cn.Open();
-                    using (PgSqlCommand Cmd = new PgSqlCommand(_Sql, Cn))
-                    {
-                        DataTable DT = new DataTable();
-                        DT.Load(Cmd.ExecuteReader());
-                        return DT;
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                WriteLog(e, _Sql);
-                throw;
-            }
+                DataTable DT = new DataTable();
+                DT.Load(Cmd.ExecuteReader());
+                return DT;
+            });
         }
 
         public DataRow GetDetDR(string _Sql)
@@ -133,22 +106,7 @@ namespace JalroTec
 
         public int PgExecute(string _Sql)
         {
-            try
-            {
-                using (PgSqlConnection Cn = new PgSqlConnection(C_Main.PGConStr))
-                {
-                    Cn.Open();
-                    using (PgSqlCommand Cmd = new PgSqlCommand(_Sql, Cn))
-                    {
-                        return Cmd.ExecuteNonQuery();
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                WriteLog(e, _Sql);
-                throw;
-            }
+            return RunOnNewCon(_Sql, Cmd => Cmd.ExecuteNonQuery());
         }
 
         /// <summary>
@@ -174,6 +132,30 @@ namespace JalroTec
                 using (PgSqlCommand Cmd = new PgSqlCommand(_Sql, _Cn))
                 {
                     Cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception e)
+            {
+                WriteLog(e, _Sql);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Runs the SQL on a connection of its own from C_Main.PGConStr; a failure is logged with
+        /// the SQL and thrown on.
+        /// </summary>
+        T RunOnNewCon<T>(string _Sql, Func<PgSqlCommand, T> _Run)
+        {
+            try
+            {
+                using (PgSqlConnection Cn = new PgSqlConnection(C_Main.PGConStr))
+                {
+                    Cn.Open();
+                    using (PgSqlCommand Cmd = new PgSqlCommand(_Sql, Cn))
+                    {
+                        return _Run(Cmd);
+                    }
                 }
             }
             catch (Exception e)

@@ -33,10 +33,7 @@ namespace Devart.Data.PostgreSql
 
         public void Open()
         {
-            if (Cn.ConnectionString != ConnectionString)
-            {
-                Cn.ConnectionString = ConnectionString;
-            }
+            Cn.ConnectionString = ConnectionString;
             Cn.Open();
         }
 

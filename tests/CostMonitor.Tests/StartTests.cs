@@ -57,15 +57,15 @@ namespace JalroTec.Tests
             Assert.True(TestDb.ObjC.ShowMsg("Do you want to load data for selected branch?", 2));
             Assert.True(TestDb.Logged("Do you want to load data for selected branch?"));
             TestDb.ObjC.WriteLog(new InvalidOperationException("boom"), "LoadData()");
-            string Txt = File.ReadAllText(Path.Combine(C_Main.LogDirectory, "ServiceLog_" + DateTime.Today.ToString("yyyyMMdd") + ".txt"));
-            Assert.Contains("LoadData() System.InvalidOperationException: boom", Txt);
+            string TxtLog = Path.Combine(C_Main.LogDirectory, "ServiceLog_" + DateTime.Today.ToString("yyyyMMdd") + ".txt");
+            Assert.Contains("LoadData() System.InvalidOperationException: boom", File.ReadAllText(TxtLog));
             Assert.Equal(1, TestDb.Count("SELECT count(*) FROM comn_servicelog WHERE message='LoadData()' AND errordetail LIKE '%boom%';"));
 
             C_Main.DBLogFlag = false;
             C_Main.TxtLogFlag = false;
             TestDb.ObjC.WriteLog(null, "not kept");
             Assert.False(TestDb.Logged("not kept"));
-            Assert.DoesNotContain("not kept", File.ReadAllText(Path.Combine(C_Main.LogDirectory, "ServiceLog_" + DateTime.Today.ToString("yyyyMMdd") + ".txt")));
+            Assert.DoesNotContain("not kept", File.ReadAllText(TxtLog));
         }
     }
 }
