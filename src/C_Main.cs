@@ -202,7 +202,7 @@ namespace JalroTec
 ,coalesce(cs.iscosting,false)iscosting,coalesce(cs.coststartdate,current_date)coststartdate,coalesce(cs.costenddate,current_date)costenddate,coalesce(cs.startrow,0)startrow,coalesce(cs.maxrow,0)maxrow,coalesce(cs.costupdatedon,now())costupdatedon,coalesce(u1.username,'') AS costupdatedby
 ,coalesce(cs.lastdocdate,current_date)lastdocdate,coalesce(fm.caption,'')caption,cs.modifiedon,u2.username AS modifiedby,coalesce(cs.costtype,0)costtype,coalesce(cs.itemcat,0)itemcat  
 ,cs.Id,bm.branchid,cs.lastformid,cs.costupdatedby,cs.modifiedby
-,Exists(SELECT * FROM pg_stat_activity WHERE datname=current_database() AND state ILIKE'active' AND query ILIKE 'select * from fun_updatecostcalc('||cs.branchid||'%' LIMIT 1) IsRunning
+,Exists(SELECT * FROM pg_stat_activity WHERE datname=current_database() AND state ILIKE'active' AND query ILIKE 'select * from fun_updatecostcalc('||cs.branchid||',%' LIMIT 1) IsRunning
 FROM branchmaster bm
 LEFT JOIN costing.stk_coststatus cs ON cs.branchid=bm.branchid AND cs.isactive=TRUE
 LEFT JOIN comn_formmaster fm ON fm.formid=cs.lastformid
@@ -271,7 +271,7 @@ ORDER BY iscosting DESC,cs.costupdatedon DESC,bm.branchname;");
 
         public void CalculateCost(int _BranchId, string _CostType, bool _IsAlter, ref CancellationToken _ObjTkn)
         {
-            PgSqlConnection Cn;
+            PgSqlConnection Cn = null;
             try
             {
                 // The caller's own backend is excluded by pid, so only another session running the
@@ -325,11 +325,10 @@ ORDER BY iscosting DESC,cs.costupdatedon DESC,bm.branchname;");
                         return;
                     }
                     StartRecord = LastRecord + (i * limitRecord);
-                    // One connection is passed by ref to every batch call and disposed only after
-                    // the loop completes.
+                    // One connection is passed by ref to every batch call and disposed when the
+                    // method ends, whether the loop completes, pauses or fails.
                     ObjC.PgScript_NewCon("SELECT * FROM fun_updatecostcalc(" + _BranchId + "," + StartRecord + "," + limitRecord + ",'" + CostEndDate + "'," + CurrUser + "," + (Count == i ? "true" : "false") + "," + SqlNumber(_CostType) + "," + _IsAlter + ");", ref Cn);
                 }
-                Cn.Dispose();
                 ObjC.ShowMsg("Costing completed sucessfully!");
 
             }
@@ -339,6 +338,10 @@ ORDER BY iscosting DESC,cs.costupdatedon DESC,bm.branchname;");
             }
             finally
             {
+                if (Cn != null)
+                {
+                    Cn.Dispose();
+                }
                 ObjC.WriteLog(null, "Cost calculation END count:" + Count + " \n Limit:" + limitRecord + " \n Start:" + StartRecord + " \n Total:" + TotRecord + " \n Last:" + LastRecord);
             }
 
@@ -352,7 +355,7 @@ ORDER BY iscosting DESC,cs.costupdatedon DESC,bm.branchname;");
                 // batch, and pg_terminate_backend ends the calc call already running on the server
                 // for this branch. The ispaused=FALSE condition keeps the first pauser and time
                 // when Pause is clicked again.
-                ObjC.PgScript("UPDATE costing.stk_coststatus SET pausedby=" + CurrUser + " ,pausedon=now(),ispaused=TRUE WHERE branchid=" + _BranchId + " AND isactive=TRUE AND iscosting=TRUE AND ispaused=FALSE;SELECT pg_terminate_backend(pid),* FROM pg_stat_activity WHERE datname=current_database()  AND pid<>pg_backend_pid() AND state ILIKE'active' AND query ILIKE 'select * from fun_updatecostcalc(" + _BranchId + "%';");
+                ObjC.PgScript("UPDATE costing.stk_coststatus SET pausedby=" + CurrUser + " ,pausedon=now(),ispaused=TRUE WHERE branchid=" + _BranchId + " AND isactive=TRUE AND iscosting=TRUE AND ispaused=FALSE;SELECT pg_terminate_backend(pid),* FROM pg_stat_activity WHERE datname=current_database()  AND pid<>pg_backend_pid() AND state ILIKE'active' AND query ILIKE 'select * from fun_updatecostcalc(" + _BranchId + ",%';");
             }
             catch (Exception e)
             {
@@ -368,7 +371,7 @@ ORDER BY iscosting DESC,cs.costupdatedon DESC,bm.branchname;");
 
                 // Only one matching backend is terminated (LIMIT 1), and the message appears only
                 // when one was found. The status reset below runs either way.
-                Dr = ObjC.GetDetDR("SELECT pg_terminate_backend(pid),* FROM pg_stat_activity WHERE datname=current_database()  AND pid<>pg_backend_pid()  AND state ILIKE'active' AND query ILIKE 'select * from fun_updatecostcalc(" + _BranchId + "%' LIMIT 1");
+                Dr = ObjC.GetDetDR("SELECT pg_terminate_backend(pid),* FROM pg_stat_activity WHERE datname=current_database()  AND pid<>pg_backend_pid()  AND state ILIKE'active' AND query ILIKE 'select * from fun_updatecostcalc(" + _BranchId + ",%' LIMIT 1");
                 if (Dr != null)
                 {
                     ObjC.ShowMsg("Stopped! User can start any branch!");

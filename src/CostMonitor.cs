@@ -71,8 +71,12 @@ namespace JalroTec
                 }
                 else
                 {
-                    dataGridView_status.Rows[0].Selected = true;
-                    CheckStatus(dataGridView_status.CurrentRow.Index);
+                    // The branch already picked stays selected through a reload; the first row is
+                    // taken only when that branch is not listed.
+                    DataRow[] SelRows = DTSts.Select("branchid=" + SelBranchId);
+                    int RowIndex = SelRows.Length > 0 ? DTSts.Rows.IndexOf(SelRows[0]) : 0;
+                    dataGridView_status.CurrentCell = dataGridView_status.Rows[RowIndex].Cells[0];
+                    CheckStatus(RowIndex);
                 }
             }
             catch (Exception ex)
@@ -95,7 +99,8 @@ namespace JalroTec
                 ObjTkn = ObjCts.Token;
                 // Runs LoadData on a thread-pool task so the form stays responsive. Turning on
                 // auto refresh afterwards lets the timer poll the status table for progress.
-                Task.Factory.StartNew(() => ObjM.LoadData(SelBranchId, CostType,CateId, checkBox_IsAlter.Checked,ref ObjTkn), ObjTkn);
+                int BranchId = SelBranchId;
+                Task.Factory.StartNew(() => ObjM.LoadData(BranchId, CostType,CateId, checkBox_IsAlter.Checked,ref ObjTkn), ObjTkn);
                 Application.DoEvents();
                 checkBox_AutoRefresh.Checked = true;
             }
@@ -118,7 +123,8 @@ namespace JalroTec
                 // It gets a new CancellationTokenSource, so Pause and Stop cancel the most recent
                 // run.
                 CancellationToken ObjTkn = ObjCts.Token;
-                Task.Factory.StartNew(() => ObjM.CalculateCost(SelBranchId, CostType, checkBox_IsAlter.Checked,ref ObjTkn), ObjTkn);
+                int BranchId = SelBranchId;
+                Task.Factory.StartNew(() => ObjM.CalculateCost(BranchId, CostType, checkBox_IsAlter.Checked,ref ObjTkn), ObjTkn);
                 Application.DoEvents();
             }
             catch (Exception ex)

@@ -44,11 +44,14 @@ namespace JalroTec.Tests
         }
 
         [Fact]
-        public void RunningCalc_ShowsRunning_RefusesResume_PauseEndsIt()
+        public void RunningCalc_ShowsRunning_RefusesResume_PauseEndsIt_OtherBranchesSpareIt()
         {
             C_Main ObjM = TestDb.Reset();
             TestDb.AddStock();
-            TestDb.ObjC.PgExecute("SELECT * FROM fun_updatecost(1,TRUE,1,0,0);");
+            // Branch 12 costs; branch 1, whose id begins branch 12's, is costing but paused.
+            TestDb.ObjC.PgScript("INSERT INTO branchmaster VALUES(12, 'Twelfth Branch', TRUE); UPDATE temp_stockdet SET branchid=12; INSERT INTO costing.stk_coststatus(branchid,iscosting,ispaused) VALUES(1,TRUE,TRUE);");
+            TestDb.ObjC.PgExecute("SELECT * FROM fun_updatecost(12,TRUE,1,0,0);");
+            Func<int, bool> IsRunning = _Id => Convert.ToBoolean(ObjM.LoadStatus().Select("branchid=" + _Id)[0]["isrunning"]);
             using (NpgsqlConnection Lock = new NpgsqlConnection(C_Main.PGConStr))
             {
                 // Rows held by another transaction keep the first batch waiting on the server.
@@ -56,27 +59,31 @@ namespace JalroTec.Tests
                 NpgsqlTransaction Tx = Lock.BeginTransaction();
                 new NpgsqlCommand("SELECT id FROM temp_stockdet FOR UPDATE;", Lock, Tx).ExecuteNonQuery();
                 CancellationToken Tkn = new CancellationTokenSource().Token;
-                Task Run = Task.Run(() => ObjM.CalculateCost(1, "0", false, ref Tkn));
+                Task Run = Task.Run(() => ObjM.CalculateCost(12, "0", false, ref Tkn));
                 Stopwatch Watch = Stopwatch.StartNew();
-                while (!Convert.ToBoolean(ObjM.LoadStatus().Rows[0]["isrunning"]) && Watch.ElapsedMilliseconds < 10000)
+                while (!IsRunning(12) && Watch.ElapsedMilliseconds < 10000)
                 {
                     Thread.Sleep(100);
                 }
-                Assert.True(Convert.ToBoolean(ObjM.LoadStatus().Rows[0]["isrunning"]));
+                Assert.True(IsRunning(12));
+                Assert.False(IsRunning(1));
 
                 C_Main ObjOther = new C_Main();
                 C_Main.IsShowMsg = false;
-                ObjOther.CalculateCost(1, "0", false, ref Tkn);
+                ObjOther.CalculateCost(12, "0", false, ref Tkn);
                 Assert.True(TestDb.Logged("Costing already running! refresh and monitor."));
 
                 ObjM.Pause(1);
+                ObjM.StopReset(1);
+                Assert.False(Run.Wait(1000));
+                ObjM.Pause(12);
                 Assert.True(Run.Wait(10000));
                 Tx.Rollback();
             }
-            Assert.True(ObjM.IsPaused(1));
-            Assert.Equal("true,true,1,250", TestDb.ObjC.PgScaler(Status));
+            Assert.True(ObjM.IsPaused(12));
+            Assert.Equal("true,true,1,250", TestDb.ObjC.PgScaler(Status.Replace("branchid=1;", "branchid=12;")));
             Assert.Equal(0, TestDb.Count("SELECT count(*) FROM temp_stockdet WHERE isdone;"));
-            Assert.False(Convert.ToBoolean(ObjM.LoadStatus().Rows[0]["isrunning"]));
+            Assert.False(IsRunning(12));
         }
 
         [Fact]

@@ -31,7 +31,7 @@ namespace JalroTec.Tests
         }
 
         [Fact]
-        public void Load_FillsLists_StatusShowsPausedBranch_PickedRowShowsStart()
+        public void Load_FillsLists_StatusShowsPausedBranch_PickedRowShowsStartAndStaysThroughReload()
         {
             TestDb.Reset();
             TestDb.ObjC.PgScript(@"INSERT INTO costing.stk_coststatus(branchid,iscosting,ispaused,startrow,maxrow,costupdatedon) VALUES(1,TRUE,TRUE,101,250,now()),(2,FALSE,FALSE,0,0,now());");
@@ -63,6 +63,8 @@ namespace JalroTec.Tests
                 Assert.False(Get<Button>(Form, "button_Resume").Enabled);
                 Assert.False(Get<Button>(Form, "button_Stop").Enabled);
                 Assert.False(Get<Button>(Form, "button_Pause").Enabled);
+                Get<Button>(Form, "button_Status").PerformClick();
+                Assert.Equal("Second Branch", Get<Label>(Form, "label_Branch").Text);
             }
         }
 
