@@ -67,8 +67,7 @@ namespace JalroTec
                     if (File.Exists(BaseDir + "\\ServiceSettings.ini"))
                     {
                         string fileContent = File.ReadAllText(BaseDir + "\\ServiceSettings.ini");
-                        ServiceSettings ServSettings = new ServiceSettings();
-                        ServSettings = JsonConvert.DeserializeObject<ServiceSettings>(fileContent);
+                        ServiceSettings ServSettings = JsonConvert.DeserializeObject<ServiceSettings>(fileContent);
                         ClientId = ServSettings.ClientId;
                         BranchId = ServSettings.BranchId;
                         CurrUser = ServSettings.ERPUserId;
@@ -161,11 +160,10 @@ namespace JalroTec
         {
             // Only interfaces that are up and not loopback are considered. Ordering on a bool puts
             // Ethernet first, and null is returned when none qualify.
-            var mac = NetworkInterface.GetAllNetworkInterfaces()
+            return NetworkInterface.GetAllNetworkInterfaces()
                 .Where(n => n.OperationalStatus == OperationalStatus.Up && !(n.NetworkInterfaceType == NetworkInterfaceType.Loopback))
                 .OrderByDescending(n => n.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
                 .Select(n => n.GetPhysicalAddress()).FirstOrDefault();
-            return mac;
         }
 
         public DataTable LoadSchedule()
