@@ -107,7 +107,7 @@ namespace JalroTec
             this.comboBox_Sec.Size = new System.Drawing.Size(56, 21);
             this.comboBox_Sec.TabIndex = 23;
             this.comboBox_Sec.SelectedIndexChanged += new System.EventHandler(this.comboBox_Sec_SelectedIndexChanged);
-            this.comboBox_Sec.SelectionChangeCommitted += new System.EventHandler(this.comboBox1_SelectionChangeCommitted);
+            this.comboBox_Sec.SelectionChangeCommitted += new System.EventHandler(this.comboBox_Sec_SelectionChangeCommitted);
             // 
             // checkBox_AutoRefresh
             // 

@@ -354,7 +354,7 @@ namespace JalroTec
             comboBox_category.Enabled = button_Start.Enabled;
         }
 
-        private void comboBox1_SelectionChangeCommitted(object sender, EventArgs e)
+        private void comboBox_Sec_SelectionChangeCommitted(object sender, EventArgs e)
         {
             try
             {
