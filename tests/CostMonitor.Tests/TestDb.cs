@@ -7,8 +7,8 @@ using Xunit;
 namespace JalroTec.Tests
 {
     /// <summary>
-    /// Reads the settings through C_Main, turns message boxes off and lays the tables the jobs
-    /// use anew: branches 1 and 2, no status rows, no stock rows, no schedules.
+    /// Reads the settings through C_Main, turns message boxes off and lays the tables the window
+    /// and C_Main use anew: branches 1 and 2, no status rows, no stock rows, no schedules.
     /// </summary>
     static class TestDb
     {
